@@ -10,5 +10,10 @@ namespace PStree.Tests
 	internal static class Native
 	{
 		[DllImport("PsTreeDll.dll")] public static extern int pstInit();
+		[DllImport("PsTreeDll.dll")] public static extern int pstDeletion( int pn, int px, int py );
+		[DllImport("PsTreeDll.dll")] public static extern unsafe int pstGetNodeInf(
+						int k, int* Ipn , int* Ipx , int* Ipy , int* Ion , int* Iox , int* Ioy ,
+						int* Iok , int* IedgeType , int* IkoType ,
+						int* IvVal , int* IhVal , int* IlLim , int* IrLim );
 	}
 }
