@@ -154,3 +154,41 @@ int pstGetNodeInf( int k, int *Ipn, int *Ipx, int *Ipy, int *Ion, int *Iox, int 
 	*IlLim = nd->lLim;	*IrLim = nd->rLim;
 	return 0;
 }
+////////////////////////////////////////
+static void pstPut( FILE *fp, pstNode *nd )
+{
+	if( nd == NULL ) return;
+	fprintf( fp, "%d,%d,%d\n", nd->p.pn, nd->p.px, nd->p.py );
+	pstPut( fp, nd->left );
+	pstPut( fp, nd->right );
+}
+////////////////////////////////////////
+//	Writes every point as a line pn,px,py, in node order.
+int pstWrite( const char *fname )
+{
+	FILE	*fp = fopen( fname, "w" );
+
+	if( fp == NULL ) return -1;
+	pstPut( fp, pstRoot );
+	fclose( fp );
+	return 0;
+}
+////////////////////////////////////////
+//	Replaces the tree with the points of a file that pstWrite wrote, inserted in file order.
+//	Blank lines are passed over; a line that is not three integers ends the read with -2.
+int pstRead( const char *fname )
+{
+	FILE	*fp = fopen( fname, "r" );
+	char	line[256], c;
+	int	rc = 0, pn, px, py;
+
+	if( fp == NULL ) return -1;
+	pstClear();
+	while( rc == 0 && fgets( line, sizeof(line), fp ) != NULL ) {
+		if( sscanf( line, " %c", &c ) != 1 ) continue;
+		if( sscanf( line, "%d ,%d ,%d %c", &pn, &px, &py, &c ) != 3 ) rc = -2;
+		else rc = pstInsert( pn, px, py );
+	}
+	fclose( fp );
+	return rc;
+}

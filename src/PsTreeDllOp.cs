@@ -222,9 +222,10 @@ namespace PStree
 			// An empty file name skips the native call and leaves rc at 0, so it reports success
 			// without reading anything.
 			fdummy_old = fname != "";
-			// The name is passed as a char array. Its element size and termination are decided by
-			// the default interop marshalling, not by this code.
-			if (fdummy_old) rc = pstRead( fname.ToCharArray() );
+			// The name is passed as a char array. It is copied into the zeroed buffer fname_c, which
+			// the interop hands over whole, so the library gets it NUL-terminated.
+			fname.CopyTo( 0, fname_c, 0, fname.Length );
+			if (fdummy_old) rc = pstRead( fname_c );
 
 			dia.Cursor = oldc;
 			
@@ -249,7 +250,8 @@ namespace PStree
 
 			// As with reading, an empty name means no write and a result of 0.
 			fdummy_old = fname != "";
-			if (fdummy_old) rc = pstWrite( fname.ToCharArray() );
+			fname.CopyTo( 0, fname_c, 0, fname.Length );
+			if (fdummy_old) rc = pstWrite( fname_c );
 
 			dia.Cursor = oldc;
 			

@@ -15,5 +15,6 @@ namespace PStree.Tests
 						int k, int* Ipn , int* Ipx , int* Ipy , int* Ion , int* Iox , int* Ioy ,
 						int* Iok , int* IedgeType , int* IkoType ,
 						int* IvVal , int* IhVal , int* IlLim , int* IrLim );
+		[DllImport("PsTreeDll.dll")] public static extern int pstRead( string fname );
 	}
 }
