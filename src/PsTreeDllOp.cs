@@ -20,9 +20,6 @@ namespace PStree
 		[DllImport("PsTreeDll.dll")] private static extern int pstRead( char[] fname );
 		[DllImport("PsTreeDll.dll")] private static extern int pstWrite( char[] fname );
 
-		private const bool fdummy_old = false;
-		private const bool fdummy = true;
-
 		public static void System_print( string msg ) {
 			System.Diagnostics.Debug.Write( msg+"\r\n" );
 		}
@@ -72,10 +69,8 @@ namespace PStree
 		{
 			int rc = 0;
 			string mfunc  = "pstFin";
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 			
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
@@ -84,11 +79,9 @@ namespace PStree
 
 			// Same mapping as initialisation: any nonzero result is shown, and a positive one
 			// becomes -999.
-			fdummy_old = rc != 0;
-			if (fdummy_old) {
+			if( rc != 0 ) {
 				showMessage2( dia, rc, mfunc, "" );
-				fdummy_old = rc > 0;
-				if (fdummy_old) rc = -999;
+				if( rc > 0 ) rc = -999;
 			}
 
 			return rc;
@@ -97,10 +90,8 @@ namespace PStree
 		public static int Lclear( Form dia ) {
 			int rc = 0;
 			string mfunc = "pstClear";
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
@@ -109,8 +100,7 @@ namespace PStree
 
 			// Only negative results count as failure here. A positive result passes back to the
 			// caller unchanged and with no message.
-			fdummy_old = rc < 0;
-			if (fdummy_old) {
+			if( rc < 0 ) {
 				showMessage2( dia, rc, mfunc, "" );
 			}
 
@@ -120,18 +110,15 @@ namespace PStree
 		public static int Linsert( Form dia, int pn, int px, int py ) {
 			int rc = 0;
 			string mfunc = "pstInsert";
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
 			rc = pstInsert( pn, px, py );
 			dia.Cursor = oldc;
 
-			fdummy_old = rc < 0;
-			if (fdummy_old) {
+			if( rc < 0 ) {
 				showMessage2( dia, rc, mfunc, "" );
 			}
 
@@ -141,18 +128,15 @@ namespace PStree
 		public static int Ldeletion( Form dia, int pn, int px, int py ) {
 			int rc = 0;
 			string mfunc = "pstDeletion";
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
 			rc = pstDeletion( pn, px, py );
 			dia.Cursor = oldc;
 			
-			fdummy_old = rc < 0;
-			if (fdummy_old) {
+			if( rc < 0 ) {
 				showMessage2( dia, rc, mfunc, "" );
 			}
 			
@@ -162,10 +146,8 @@ namespace PStree
 		public static unsafe int LgetNodeNum( Form dia, int* Inum ) {
 			int rc = 0;
 			string mfunc = "pstGetNodeNum";
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
@@ -174,8 +156,7 @@ namespace PStree
 			
 			// Node queries treat any nonzero result as an error. getArNod depends on this, since
 			// it reads the nodes only when the count call returns 0.
-			fdummy_old = rc != 0;
-			if (fdummy_old) {
+			if( rc != 0 ) {
 				showMessage2( dia, rc, mfunc, "" );
 			}
 			return rc;
@@ -188,10 +169,8 @@ namespace PStree
 						, int* IvVal, int* IhVal, int* IlLim, int* IrLim ) {
 			int rc = 0;
 			string mfunc = "pstGetNodeInf";
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
@@ -200,8 +179,7 @@ namespace PStree
 						, IvVal, IhVal, IlLim, IrLim );
 			dia.Cursor = oldc;
 
-			fdummy_old = rc != 0;
-			if (fdummy_old) {
+			if( rc != 0 ) {
 				showMessage2( dia, rc, mfunc, "" );
 			}
 			return rc;
@@ -211,26 +189,22 @@ namespace PStree
 			int rc = 0;
 			string mfunc = "read";
 			char[]  fname_c	= new char[1025];
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
 
-			// An empty file name skips the native call and leaves rc at 0, so it reports success
-			// without reading anything.
-			fdummy_old = fname != "";
 			// The name is passed as a char array. It is copied into the zeroed buffer fname_c, which
 			// the interop hands over whole, so the library gets it NUL-terminated.
 			fname.CopyTo( 0, fname_c, 0, fname.Length );
-			if (fdummy_old) rc = pstRead( fname_c );
+			// An empty file name skips the native call and leaves rc at 0, so it reports success
+			// without reading anything.
+			if( fname != "" ) rc = pstRead( fname_c );
 
 			dia.Cursor = oldc;
 			
-			fdummy_old = rc < 0;
-			if (fdummy_old) {
+			if( rc < 0 ) {
 				showMessage2( dia, rc, "ファイル入力に失敗しました。", mfunc );
 			}
 			return rc;
@@ -240,23 +214,19 @@ namespace PStree
 			int rc = 0;
 			string mfunc = "write";
 			char[]  fname_c	= new char[1025];
-			bool fdummy_old = false;
 
 			System_print(mfunc);
-			fdummy_old = true;
 
 			oldc = dia.Cursor;
 			dia.Cursor = Cursors.WaitCursor;
 
-			// As with reading, an empty name means no write and a result of 0.
-			fdummy_old = fname != "";
 			fname.CopyTo( 0, fname_c, 0, fname.Length );
-			if (fdummy_old) rc = pstWrite( fname_c );
+			// As with reading, an empty name means no write and a result of 0.
+			if( fname != "" ) rc = pstWrite( fname_c );
 
 			dia.Cursor = oldc;
 			
-			fdummy_old = rc < 0;
-			if (fdummy_old) {
+			if( rc < 0 ) {
 				showMessage2( dia, rc, "ファイル出力に失敗しました。", mfunc );
 			}
 
