@@ -181,7 +181,7 @@ namespace PStree
 			// point.
 			for( k = 0; k < arNod.Count; k++ ) {			
 				mnod = (nod_inf)arNod[k];
-				g.FillEllipse( RBRUSH, mnod.px-3, mnod.py-3, 6, 6);
+				g.FillEllipse( RBRUSH, mnod.px-3, mnod.py-3, TEN, TEN);
 			}
 		}//end of drawArNod()
 
